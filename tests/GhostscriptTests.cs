@@ -1,4 +1,5 @@
 using Ghostscript.NET;
+using Ghostscript.NET.Helpers;
 using Xunit;
 
 namespace Ghostscript.Tests
@@ -20,6 +21,12 @@ namespace Ghostscript.Tests
             Assert.Equal(isError, result.IsError);
             Assert.Equal(shouldQuit, result.ShouldQuit);
             Assert.Equal(code.ToString(), result.ErrorMessage);
+        }
+
+        [Fact]
+        public void ReadNumericValues_KeepsTheNumberThatEndsTheText()
+        {
+            Assert.Equal(new[] { "1", "10" }, StringHelper.ReadNumericValues("1 through 10", 0, 2));
         }
     }
 }

@@ -37,8 +37,12 @@ namespace Ghostscript.NET.Helpers
                 currentPosition++;
             }
 
-            // A number that runs to the end of the text is never stored, so unfilled slots stay
-            // null.
+            // A number that runs to the end of the text is stored too; unfilled slots stay null.
+            if (chars.Count > 0 && valueCount < count)
+            {
+                values[valueCount] = new string(chars.ToArray());
+            }
+
             return values;
         }
     }
