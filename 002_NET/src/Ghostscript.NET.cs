@@ -73,11 +73,9 @@ GetResult(int returnValue)
         {
             // Wraps the raw code without interpreting it; the GhostscriptResult properties
             // classify it.
-            GhostscriptResult line =
+            return
 new
 GhostscriptResult(returnValue);
-            return
-line;
         }
     }
 
